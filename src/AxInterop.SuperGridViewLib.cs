@@ -20,6 +20,18 @@ namespace SuperGridViewLib
     public delegate void _DSuperGridViewEvents_ItemDbClickEventHandler(int nObjID);
 
     /// <summary>
+    /// Event interface of the control. ComEventInterface joins it to the event provider: the
+    /// runtime creates the provider with the control object when a handler is first added.
+    /// </summary>
+    [ComEventInterface(typeof(_DSuperGridViewEvents), typeof(_DSuperGridViewEvents_EventProvider)), TypeLibType((short)0x10)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface _DSuperGridViewEvents_Event
+    {
+        event _DSuperGridViewEvents_ItemSelectedEventHandler ItemSelected;
+        event _DSuperGridViewEvents_ItemDbClickEventHandler ItemDbClick;
+    }
+
+    /// <summary>
     /// Sink object handed to the native control through Advise. Each instance carries at most one
     /// of the two delegates. A call for the other event finds null and does nothing.
     /// </summary>
@@ -112,6 +124,18 @@ namespace SuperGridViewLib
                 obj_sink_helper.m_ItemSelectedDelegate = a;
                 this.m_aEventSinkHelpers.Add(obj_sink_helper);
             }
+        }
+
+        event _DSuperGridViewEvents_ItemSelectedEventHandler _DSuperGridViewEvents_Event.ItemSelected
+        {
+            add { this.add_ItemSelected(value); }
+            remove { this.remove_ItemSelected(value); }
+        }
+
+        event _DSuperGridViewEvents_ItemDbClickEventHandler _DSuperGridViewEvents_Event.ItemDbClick
+        {
+            add { this.add_ItemDbClick(value); }
+            remove { this.remove_ItemDbClick(value); }
         }
 
         public void Dispose()
@@ -307,6 +331,19 @@ namespace SuperGridViewLib
         public virtual extern bool IsRowSelected(int nRow);
         [DispId(44), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern void InvertSelection();
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DSuperGridViewEvents_ItemSelectedEventHandler ItemSelected;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DSuperGridViewEvents_ItemDbClickEventHandler ItemDbClick;
+    }
+
+    /// <summary>
+    /// Coclass interface of the control: callers create it with new SuperGridView(), which makes
+    /// a SuperGridViewClass.
+    /// </summary>
+    [ComImport, Guid("5B524201-4F41-47FF-8623-70F98E324B26"), CoClass(typeof(SuperGridViewClass))]
+    public interface SuperGridView : _DSuperGridView, _DSuperGridViewEvents_Event
+    {
     }
 
     /// <summary>

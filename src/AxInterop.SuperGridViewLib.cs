@@ -140,6 +140,23 @@ namespace SuperGridViewLib
 
         public void Dispose()
         {
+            lock (this)
+            {
+                // Handlers still added are unadvised with their own cookies, and the connection
+                // point is released, so the native control stops calling them.
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        _DSuperGridViewEvents_SinkHelper helper = (_DSuperGridViewEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
         }
 
         private void Init()

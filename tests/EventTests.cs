@@ -1,6 +1,9 @@
 namespace SuperGridViewLib.Tests
 {
+    using System;
     using System.Collections.Generic;
+    using System.Reflection;
+    using System.Runtime.InteropServices;
     using Xunit;
 
     /// <summary>
@@ -75,6 +78,30 @@ namespace SuperGridViewLib.Tests
             grid.Click(3);
 
             Assert.Equal(new[] { 3 }, ids);
+        }
+
+        [Fact]
+        public void DisposingTheProviderUnadvisesEveryAddedHandler()
+        {
+            SuperGridViewControl grid = new SuperGridViewControl();
+            ComEventInterfaceAttribute attribute = typeof(_DSuperGridViewEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>();
+            _DSuperGridViewEvents_Event provider = (_DSuperGridViewEvents_Event)Activator.CreateInstance(attribute.EventProvider, grid);
+            List<int> ids = new List<int>();
+            provider.ItemSelected += ids.Add;
+            provider.ItemDbClick += ids.Add;
+
+            // The release of the connection point that follows the Unadvise calls needs COM.
+            try
+            {
+                ((IDisposable)provider).Dispose();
+            }
+            catch (PlatformNotSupportedException)
+            {
+            }
+            grid.Click(1);
+            grid.DoubleClick(2);
+
+            Assert.Empty(ids);
         }
     }
 }

@@ -33,7 +33,7 @@ namespace SuperGridViewLib
         /// The provider that the ComEventInterface attribute names, made on first use with this
         /// control, as the runtime does for the native one.
         /// </summary>
-        private _DSuperGridViewEvents_Event EventProvider
+        internal _DSuperGridViewEvents_Event EventProvider
         {
             get
             {

@@ -2,8 +2,6 @@ namespace SuperGridViewLib.Tests
 {
     using System;
     using System.Collections.Generic;
-    using System.Reflection;
-    using System.Runtime.InteropServices;
     using Xunit;
 
     /// <summary>
@@ -84,16 +82,14 @@ namespace SuperGridViewLib.Tests
         public void DisposingTheProviderUnadvisesEveryAddedHandler()
         {
             SuperGridViewControl grid = new SuperGridViewControl();
-            ComEventInterfaceAttribute attribute = typeof(_DSuperGridViewEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>();
-            _DSuperGridViewEvents_Event provider = (_DSuperGridViewEvents_Event)Activator.CreateInstance(attribute.EventProvider, grid);
             List<int> ids = new List<int>();
-            provider.ItemSelected += ids.Add;
-            provider.ItemDbClick += ids.Add;
+            grid.ItemSelected += ids.Add;
+            grid.ItemDbClick += ids.Add;
 
             // The release of the connection point that follows the Unadvise calls needs COM.
             try
             {
-                ((IDisposable)provider).Dispose();
+                ((IDisposable)grid.EventProvider).Dispose();
             }
             catch (PlatformNotSupportedException)
             {

@@ -23,7 +23,7 @@ namespace SuperGridViewLib
     /// Event interface of the control. ComEventInterface joins it to the event provider: the
     /// runtime creates the provider with the control object when a handler is first added.
     /// </summary>
-    [ComEventInterface(typeof(_DSuperGridViewEvents), typeof(_DSuperGridViewEvents_EventProvider)), TypeLibType((short)0x10)]
+    [ComEventInterface(typeof(_DSuperGridViewEvents), typeof(_DSuperGridViewEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public interface _DSuperGridViewEvents_Event
     {
@@ -264,7 +264,7 @@ namespace SuperGridViewLib
     /// The CLR creates this coclass wrapper over the native control. ComSourceInterfaces names the
     /// event interface whose connection point the event provider looks up.
     /// </summary>
-    [ComImport, TypeLibType((short)34), ClassInterface((short)0), Guid("1837E37B-A230-4206-B8FE-86DF605F3F5F"), ComSourceInterfaces("SuperGridViewLib._DSuperGridViewEvents\0\0")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), ClassInterface(ClassInterfaceType.None), Guid("1837E37B-A230-4206-B8FE-86DF605F3F5F"), ComSourceInterfaces("SuperGridViewLib._DSuperGridViewEvents\0\0")]
     public class SuperGridViewClass : _DSuperGridView, SuperGridView, _DSuperGridViewEvents_Event
     {
         /// <summary>
@@ -364,10 +364,10 @@ namespace SuperGridViewLib
     }
 
     /// <summary>
-    /// Dispatch-only interface, as InterfaceType 2 declares. Member order here does not matter, but
+    /// Dispatch-only interface, as InterfaceIsIDispatch declares. Member order here does not matter, but
     /// every DispId must match the native control.
     /// </summary>
-    [TypeLibType((short)0x1010), InterfaceType((short)2), Guid("5B524201-4F41-47FF-8623-70F98E324B26")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FHidden), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("5B524201-4F41-47FF-8623-70F98E324B26")]
     [ComImport]
     public interface _DSuperGridView
     {
@@ -443,7 +443,7 @@ namespace SuperGridViewLib
     /// Outgoing dispatch interface that the sink helper implements. DispId 1 and 2 are what the
     /// control invokes for ItemSelected and ItemDbClick.
     /// </summary>
-    [TypeLibType((short)0x1000), InterfaceType((short)2), Guid("143469C7-7950-47B1-85DB-E4EBF4373E31")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("143469C7-7950-47B1-85DB-E4EBF4373E31")]
     [ComImport]
     public interface _DSuperGridViewEvents
     {

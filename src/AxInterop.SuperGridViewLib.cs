@@ -56,19 +56,19 @@ namespace SuperGridViewLib
         /// <summary>
         /// Called by the native control. The argument is passed through to the delegate unchanged.
         /// </summary>
-        public void ItemDbClick(int a)
+        public void ItemDbClick(int nObjID)
         {
             if (this.m_ItemDbClickDelegate != null)
             {
-                this.m_ItemDbClickDelegate(a);
+                this.m_ItemDbClickDelegate(nObjID);
             }
         }
 
-        public void ItemSelected(int a)
+        public void ItemSelected(int nObjID)
         {
             if (this.m_ItemSelectedDelegate != null)
             {
-                this.m_ItemSelectedDelegate(a);
+                this.m_ItemSelectedDelegate(nObjID);
             }
         }
     }
@@ -83,7 +83,7 @@ namespace SuperGridViewLib
         private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
-        public void add_ItemDbClick(_DSuperGridViewEvents_ItemDbClickEventHandler a)
+        public void add_ItemDbClick(_DSuperGridViewEvents_ItemDbClickEventHandler handler)
         {
             // Add and remove lock on the provider instance. This keeps the lazy Init, the Advise
             // call and the list update as one step for concurrent subscribers.
@@ -102,13 +102,13 @@ namespace SuperGridViewLib
                 // The cookie is stored on the helper because it is the only key that Unadvise
                 // accepts when this handler is later removed.
                 obj_sink_helper.m_dwCookie = pdw_cookie;
-                obj_sink_helper.m_ItemDbClickDelegate = a;
+                obj_sink_helper.m_ItemDbClickDelegate = handler;
                 this.m_aEventSinkHelpers.Add(obj_sink_helper);
             }
 
         }
 
-        public void add_ItemSelected(_DSuperGridViewEvents_ItemSelectedEventHandler a)
+        public void add_ItemSelected(_DSuperGridViewEvents_ItemSelectedEventHandler handler)
         {
             lock (this)
             {
@@ -121,7 +121,7 @@ namespace SuperGridViewLib
                 int pdw_cookie;
                 this.m_ConnectionPoint.Advise(obj_sink_helper, out pdw_cookie);
                 obj_sink_helper.m_dwCookie = pdw_cookie;
-                obj_sink_helper.m_ItemSelectedDelegate = a;
+                obj_sink_helper.m_ItemSelectedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(obj_sink_helper);
             }
         }
@@ -176,7 +176,7 @@ namespace SuperGridViewLib
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
-        public void remove_ItemDbClick(_DSuperGridViewEvents_ItemDbClickEventHandler a)
+        public void remove_ItemDbClick(_DSuperGridViewEvents_ItemDbClickEventHandler handler)
         {
             lock (this)
             {
@@ -188,7 +188,7 @@ namespace SuperGridViewLib
                         _DSuperGridViewEvents_SinkHelper helper = (_DSuperGridViewEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         // Only the first helper whose delegate equals the given one is removed,
                         // and the loop then breaks. A handler added twice needs two removals.
-                        if ((helper.m_ItemDbClickDelegate != null) && helper.m_ItemDbClickDelegate.Equals(a))
+                        if ((helper.m_ItemDbClickDelegate != null) && helper.m_ItemDbClickDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             // Unadvise uses the cookie that Advise returned for this helper. The
@@ -211,7 +211,7 @@ namespace SuperGridViewLib
             }
         }
 
-        public void remove_ItemSelected(_DSuperGridViewEvents_ItemSelectedEventHandler a)
+        public void remove_ItemSelected(_DSuperGridViewEvents_ItemSelectedEventHandler handler)
         {
             lock (this)
             {
@@ -221,7 +221,7 @@ namespace SuperGridViewLib
                     for (int i = 0; i < count; i++)
                     {
                         _DSuperGridViewEvents_SinkHelper helper = (_DSuperGridViewEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if ((helper.m_ItemSelectedDelegate != null) && helper.m_ItemSelectedDelegate.Equals(a))
+                        if ((helper.m_ItemSelectedDelegate != null) && helper.m_ItemSelectedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);

@@ -9,14 +9,14 @@ namespace SuperGridViewLib
     /// Handler for the native ItemSelected event. nObjID is the value the control reports for the
     /// chosen item.
     /// </summary>
-    [System.Runtime.InteropServices.ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _DSuperGridViewEvents_ItemSelectedEventHandler(int nObjID);
 
     /// <summary>
     /// Handler for the native ItemDbClick event, raised on a double-click. It carries the same kind
     /// of id as ItemSelected.
     /// </summary>
-    [System.Runtime.InteropServices.ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _DSuperGridViewEvents_ItemDbClickEventHandler(int nObjID);
 
     /// <summary>
@@ -24,7 +24,7 @@ namespace SuperGridViewLib
     /// runtime creates the provider with the control object when a handler is first added.
     /// </summary>
     [ComEventInterface(typeof(_DSuperGridViewEvents), typeof(_DSuperGridViewEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden)]
-    [System.Runtime.InteropServices.ComVisible(false)]
+    [ComVisible(false)]
     public interface _DSuperGridViewEvents_Event
     {
         event _DSuperGridViewEvents_ItemSelectedEventHandler ItemSelected;
@@ -200,7 +200,7 @@ namespace SuperGridViewLib
                             // cleared, so the next add calls Init again.
                             if (count == 1)
                             {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
                             }
